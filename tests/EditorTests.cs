@@ -1,3 +1,9 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using NUnit.Framework;
@@ -7,11 +13,14 @@ namespace FSW_PSW_INFO.Tests
 	[TestFixture, Apartment(ApartmentState.STA)]
 	public class EditorTests
 	{
+		const string Trace = "AUTO_LOCK\r\n\ton\r\nMIRROR_FOLD\r\n\tleft\r\n\tright\r\nDAYLIGHT\r\n\toff\r\n";
 		FSW_PSW form;
+		string path;
 
 		[SetUp]
 		public void ShowEditor()
 		{
+			path = Path.GetTempFileName();
 			form = new FSW_PSW();
 			form.Show();
 		}
@@ -20,6 +29,7 @@ namespace FSW_PSW_INFO.Tests
 		public void CloseEditor()
 		{
 			form.Dispose();
+			File.Delete(path);
 		}
 
 		T Get<T>(string name) where T : Control
@@ -32,11 +42,102 @@ namespace FSW_PSW_INFO.Tests
 			return Get<StatusStrip>("statusStrip1").Items[name];
 		}
 
+		DataGridView Grid
+		{
+			get { return Get<DataGridView>("dataGridView1"); }
+		}
+
+		void Open(string trace)
+		{
+			File.WriteAllText(path, trace);
+			Get<TextBox>("textBox1").Text = path;
+			Assert.IsEmpty(Boxes(() => Get<Button>("button1").PerformClick()));
+		}
+
+		// Runs the action while a timer closes every message box it shows; returns the boxes' texts.
+		List<string> Boxes(Action action)
+		{
+			var texts = new List<string>();
+			var timer = new System.Windows.Forms.Timer { Interval = 100 };
+			timer.Tick += delegate
+			{
+				foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList())
+				{
+					texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
+					box.Close();
+				}
+			};
+			timer.Start();
+			action();
+			timer.Dispose();
+			return texts;
+		}
+
+		string[] Row(int index)
+		{
+			return Grid.Rows[index].Cells.Cast<DataGridViewCell>().Select(c => (string)c.Value).ToArray();
+		}
+
 		[Test]
 		public void WindowOpensShowingVersion()
 		{
 			Assert.That(form.Visible);
 			Assert.AreEqual("1.0", Status("toolStripStatusLabel4").Text);
+		}
+
+		[Test]
+		public void OpenFillsGridWithValuesAndDescriptions()
+		{
+			Open(Trace);
+			Assert.AreEqual(3, Grid.Rows.Count);
+			Assert.AreEqual(new[] { "AUTO_LOCK", "on", "Locks the doors when the car starts moving", "Запирает двери, когда машина трогается" }, Row(0));
+			Assert.AreEqual(new[] { "MIRROR_FOLD", "left;right", "", " - " }, Row(1));
+			Assert.AreEqual(new[] { "DAYLIGHT", "off", "Daytime running lights", "Дневные ходовые огни" }, Row(2));
+		}
+
+		[Test]
+		public void OpenMissingFileShowsErrorAndLeavesGridEmpty()
+		{
+			File.Delete(path);
+			Get<TextBox>("textBox1").Text = path;
+			Assert.AreEqual(1, Boxes(() => Get<Button>("button1").PerformClick()).Count);
+			Assert.AreEqual(0, Grid.Rows.Count);
+		}
+
+		[Test]
+		public void SaveWritesEditedValuesBackInTraceFormat()
+		{
+			Open(Trace);
+			Grid.Rows[0].Cells["Value"].Value = "off";
+			Get<TextBox>("textBox2").Text = path;
+			Get<Button>("button2").PerformClick();
+			Assert.AreEqual(Trace.Replace("\ton", "\toff"), File.ReadAllText(path));
+		}
+
+		[Test]
+		public void HighlightColoursMatchingCellsUntilUnchecked()
+		{
+			Open(Trace);
+			Get<CheckBox>("highlight1").Checked = true;
+			Get<TextBox>("textBox3").Text = "off";
+			var cells = Grid.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).ToList();
+			Assert.AreEqual(new[] { Grid[1, 2] }, cells.Where(c => c.Style.BackColor == Color.Yellow));
+			Assert.That(cells.Where(c => c != Grid[1, 2]).All(c => c.Style.BackColor == Color.White));
+			Get<CheckBox>("highlight1").Checked = false;
+			Assert.That(cells.All(c => c.Style.BackColor == Color.White));
+		}
+
+		[Test]
+		public void FindNextSelectsFirstMatchThenTheNext()
+		{
+			Open(Trace);
+			TextBox search = Get<TextBox>("textBox3");
+			search.Text = "ght";
+			Get<Button>("button3").PerformClick();
+			Assert.That(Grid[1, 1].Selected);
+			typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(search, new object[] { new KeyEventArgs(Keys.Enter) });
+			Assert.IsFalse(Grid[1, 1].Selected);
+			Assert.That(Grid[0, 2].Selected);
 		}
 	}
 }
