@@ -3,8 +3,14 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
+using System.Threading.Tasks;
+using System.Web;
 using System.Windows.Forms;
 using NUnit.Framework;
 
@@ -73,6 +79,30 @@ namespace FSW_PSW_INFO.Tests
 			return texts;
 		}
 
+		// Answers one request on 127.0.0.1, reached as WebRequest's proxy as http_proxy makes it for the program; returns the request.
+		Task<string> Serve(string reply)
+		{
+			var listener = new TcpListener(IPAddress.Loopback, 0);
+			listener.Start();
+			WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
+			return Task.Run(() =>
+			{
+				using (TcpClient client = listener.AcceptTcpClient())
+				{
+					var reader = new StreamReader(client.GetStream());
+					string request = "", line;
+					while ((line = reader.ReadLine()) != "")
+						request += line + "\n";
+					var body = new char[int.Parse(Regex.Match(request, @"Content-Length: (\d+)").Groups[1].Value)];
+					reader.ReadBlock(body, 0, body.Length);
+					byte[] answer = Encoding.UTF8.GetBytes("HTTP/1.0 200 OK\r\n\r\n" + reply);
+					client.GetStream().Write(answer, 0, answer.Length);
+					listener.Stop();
+					return request + new string(body);
+				}
+			});
+		}
+
 		string[] Row(int index)
 		{
 			return Grid.Rows[index].Cells.Cast<DataGridViewCell>().Select(c => (string)c.Value).ToArray();
@@ -138,6 +168,44 @@ namespace FSW_PSW_INFO.Tests
 			typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(search, new object[] { new KeyEventArgs(Keys.Enter) });
 			Assert.IsFalse(Grid[1, 1].Selected);
 			Assert.That(Grid[0, 2].Selected);
+		}
+
+		[Test]
+		public void UploadPostsRowsAndShowsReply()
+		{
+			Open("DAYLIGHT\r\n\toff\r\n");
+			Task<string> request = Serve("received 1");
+			Assert.AreEqual(new[] { "received 1" }, Boxes(() => Get<Button>("button4").PerformClick()));
+			StringAssert.StartsWith("POST http://updates.example/ncsexpert/post/ ", request.Result);
+			Assert.AreEqual("[{\"OptionName\":\"DAYLIGHT\",\"Value\":\"off\",\"Description\":\"Daytime running lights\",\"DescriptionRU\":\"Дневные ходовые огни\"}]",
+				HttpUtility.UrlDecode(request.Result.Substring(request.Result.IndexOf("\nmessage=") + 9)));
+			Assert.IsFalse(Get<ProgressBar>("progressBar1").Visible);
+			Assert.That(Get<Button>("button4").Enabled);
+			Assert.AreEqual("Upload descriptions", Get<Button>("button4").Text);
+		}
+
+		[Test]
+		public void UploadWithNoServerShowsErrorAndRestoresButton()
+		{
+			var closed = new TcpListener(IPAddress.Loopback, 0);
+			closed.Start();
+			WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ((IPEndPoint)closed.LocalEndpoint).Port);
+			closed.Stop();
+			Assert.AreEqual(1, Boxes(() => Get<Button>("button4").PerformClick()).Count);
+			Assert.That(Get<Button>("button4").Enabled);
+			Assert.AreEqual("Upload descriptions", Get<Button>("button4").Text);
+		}
+
+		[Test]
+		public void VersionCheckShowsServerVersionOrNewerOne()
+		{
+			Task<string> request = Serve("2.0");
+			Boxes(() => Status("toolStripStatusLabel2").PerformClick());
+			Assert.AreEqual("newer version available: 2.0", Status("toolStripStatusLabel4").Text);
+			StringAssert.EndsWith("\nversion=1.0", request.Result);
+			Serve("1.0");
+			Assert.IsEmpty(Boxes(() => Status("toolStripStatusLabel4").PerformClick()));
+			Assert.AreEqual("1.0", Status("toolStripStatusLabel4").Text);
 		}
 	}
 }
