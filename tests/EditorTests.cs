@@ -79,12 +79,19 @@ namespace FSW_PSW_INFO.Tests
 			return texts;
 		}
 
-		// Answers one request on 127.0.0.1, reached as WebRequest's proxy as http_proxy makes it for the program; returns the request.
-		Task<string> Serve(string reply)
+		// A listener on 127.0.0.1 that WebRequest reaches as its proxy, as http_proxy makes it for the program.
+		TcpListener Proxy()
 		{
 			var listener = new TcpListener(IPAddress.Loopback, 0);
 			listener.Start();
 			WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
+			return listener;
+		}
+
+		// Answers one request through the proxy; returns the request.
+		Task<string> Serve(string reply)
+		{
+			TcpListener listener = Proxy();
 			return Task.Run(() =>
 			{
 				using (TcpClient client = listener.AcceptTcpClient())
@@ -187,10 +194,7 @@ namespace FSW_PSW_INFO.Tests
 		[Test]
 		public void UploadWithNoServerShowsErrorAndRestoresButton()
 		{
-			var closed = new TcpListener(IPAddress.Loopback, 0);
-			closed.Start();
-			WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ((IPEndPoint)closed.LocalEndpoint).Port);
-			closed.Stop();
+			Proxy().Stop();
 			Assert.AreEqual(1, Boxes(() => Get<Button>("button4").PerformClick()).Count);
 			Assert.That(Get<Button>("button4").Enabled);
 			Assert.AreEqual("Upload descriptions", Get<Button>("button4").Text);
