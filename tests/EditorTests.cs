@@ -130,6 +130,10 @@ namespace FSW_PSW_INFO.Tests
 			Assert.AreEqual(new[] { "AUTO_LOCK", "on", "Locks the doors when the car starts moving", "Запирает двери, когда машина трогается" }, Row(0));
 			Assert.AreEqual(new[] { "MIRROR_FOLD", "left;right", "", " - " }, Row(1));
 			Assert.AreEqual(new[] { "DAYLIGHT", "off", "Daytime running lights", "Дневные ходовые огни" }, Row(2));
+			// a blank line is skipped; an option with no value line gets an empty value
+			Open("AUTO_LOCK\r\n\ton\r\n\r\nMIRROR_FOLD\r\nDAYLIGHT\r\n");
+			Assert.AreEqual(new[] { "AUTO_LOCK", "MIRROR_FOLD", "DAYLIGHT" }, Grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
+			Assert.AreEqual(new[] { "on", "", "" }, Grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value));
 		}
 
 		[Test]
